@@ -1,0 +1,17 @@
+namespace RichImageBox {
+    partial class TriangularButton {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent() {
+            this.SuspendLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
