@@ -10,10 +10,12 @@ namespace RichImageBox {
         }
 
         private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
             this.PictureBox = new System.Windows.Forms.PictureBox();
             this.panel = new System.Windows.Forms.Panel();
             this.triangularButtonMin = new RichImageBox.TriangularButton();
             this.triangularButtonPlus = new RichImageBox.TriangularButton();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox)).BeginInit();
             this.panel.SuspendLayout();
             this.SuspendLayout();
@@ -86,5 +88,6 @@ namespace RichImageBox {
         private System.Windows.Forms.Panel panel;
         private TriangularButton triangularButtonMin;
         public System.Windows.Forms.PictureBox PictureBox;
+        private System.Windows.Forms.ToolTip toolTip;
     }
 }

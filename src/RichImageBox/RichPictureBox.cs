@@ -58,6 +58,7 @@ namespace RichImageBox {
 
         public RichPictureBox() {
             InitializeComponent();
+            PictureBox.MouseClick += (sender, e) => PictureBox_MouseClick?.Invoke(sender, e);
         }
 
         private void Draw() {
@@ -73,6 +74,7 @@ namespace RichImageBox {
             // when it is larger than the view.
             PictureBox.Width = PictureBox.Image.Width;
             PictureBox.Height = PictureBox.Image.Height;
+            toolTip.SetToolTip(PictureBox, _showToolTip ? _zoom + "%" : null);
         }
 
         private void triangularButtonPlus_Click(object sender, EventArgs e) {
