@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,7 +22,9 @@ namespace RichImageBox.Tests {
                 richPictureBox.StepZoom = 5;
                 Assert.Equal(richPictureBox.Size, richPictureBox.Image.Size);
                 richPictureBox.Image = new Bitmap(800, 600);
+                Image previous = richPictureBox.PictureBox.Image;
                 richPictureBox.Zoom = 55;
+                Assert.Throws<ArgumentException>(() => previous.Width);
                 Assert.Equal(new Size(440, 330), richPictureBox.PictureBox.Image.Size);
                 Assert.Equal(new Size(440, 330), richPictureBox.PictureBox.Size);
             }

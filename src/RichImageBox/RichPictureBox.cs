@@ -69,7 +69,9 @@ namespace RichImageBox {
             }
             // Scaling always starts from the stored image, so steps don't compound; 800 by 600 at
             // 55 percent gives 440 by 330, with fractions truncated.
+            Image scaled = PictureBox.Image;
             PictureBox.Image = new Bitmap(_image, new Size((int)(_image.Width * _zoom / 100), (int)(_image.Height * _zoom / 100)));
+            scaled?.Dispose();
             // Sizing the PictureBox to the bitmap lets the auto-scrolling panel show scroll bars
             // when it is larger than the view.
             PictureBox.Width = PictureBox.Image.Width;

@@ -93,12 +93,12 @@ namespace RichImageBox {
             Region = new Region(path);
             Graphics g = pevent.Graphics;
             if (!_clicked) {
-                g.FillPath(new SolidBrush(BackColor), path);
-                g.FillPath(new SolidBrush(ForeColor), innerPath);
+                using (SolidBrush brush = new SolidBrush(BackColor)) g.FillPath(brush, path);
+                using (SolidBrush brush = new SolidBrush(ForeColor)) g.FillPath(brush, innerPath);
             } else {
                 // The pressed state shades the outer band halfway toward the fore colour.
-                g.FillPath(new SolidBrush(Average(ForeColor, BackColor)), path);
-                g.FillPath(new SolidBrush(ForeColor), innerPath);
+                using (SolidBrush brush = new SolidBrush(Average(ForeColor, BackColor))) g.FillPath(brush, path);
+                using (SolidBrush brush = new SolidBrush(ForeColor)) g.FillPath(brush, innerPath);
             }
         }
         /// <summary>
